@@ -50,7 +50,7 @@ public class GameObject : Object {
  public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
  public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
  public static GameObject Find(string name) => Engine.scene.FirstOrDefault(g => g.active && g.name == name);
- public void SendMessage(string methodName, object value) { if (active) foreach (var m in components.OfType<MonoBehaviour>().ToList()) m.Call(methodName, value); }
+ public void SendMessage(string methodName, object value) { if (active) foreach (var m in components.OfType<MonoBehaviour>()) m.Call(methodName, value); }
 }
 
 public class Component : Object {
@@ -106,7 +106,7 @@ public static class Engine {
     Time.deltaTime = seconds * Time.timeScale; time += (decimal)Time.deltaTime;
     GUILayout.labels.Clear();
     foreach (var g in scene.ToList())
-        foreach (var m in g.components.OfType<MonoBehaviour>().ToList())
+        foreach (var m in g.components.OfType<MonoBehaviour>())
             if (g.active && scene.Contains(g)) {
                 if (!m.started) { m.started = true; m.Call("Start"); }
                 m.Call("Update");
