@@ -19,7 +19,7 @@ public bool FireActive;
 		FireActive = true;
 		yield return new WaitForSeconds(0.25f);
 		
-		GameObject clone = (GameObject) Instantiate(Bullet, Spawn.position, Spawn.rotation);
+		Instantiate(Bullet, Spawn.position, Spawn.rotation);
 		audio.Play();
 		
 		FireActive = false;
