@@ -9,18 +9,17 @@ public class LevelRestart2 : MonoBehaviour {
  public void Start () {}
  public void Update () {}
  public void OnTriggerEnter(Collider other){
-    bool Do = true;
     if (other.gameObject.name == "Player"){
         Player.transform.position = spawn.position;
-        if (life03.active == Do){
+        if (life03.active){
             life03.SetActive (false);
             life02.SetActive(true);
         }
-        else if (life02.active == Do){
+        else if (life02.active){
             life02.SetActive (false);
             life01.SetActive(true);
         }
-        else if (life01.active == Do){
+        else if (life01.active){
             life03.SetActive (false);
             life02.SetActive(false);
             life01.SetActive(false);

@@ -10,7 +10,6 @@ public class PauseGame : MonoBehaviour {
  public void Start () {Screen.lockCursor = true;}
     
  public void Update () {
-    bool Do = true;
     if (Input.GetKeyDown(KeyCode.Escape))
         if (Pause == true)
             Pause = false;
@@ -24,7 +23,7 @@ public class PauseGame : MonoBehaviour {
         if(Input.GetKeyDown(KeyCode.Q))
             Application.LoadLevel("Menu");
         }
-    else if (Lost.active == Do){
+    else if (Lost.active){
         Time.timeScale = 0;
         Screen.lockCursor = false;         
         MainCamera.SetActive(false);
@@ -33,7 +32,7 @@ public class PauseGame : MonoBehaviour {
         if(Input.GetKeyDown(KeyCode.Q))
             Application.LoadLevel("Menu");
         }    
-    else if (Win.active == Do){
+    else if (Win.active){
         Time.timeScale = 0;
         Screen.lockCursor = false;        
         MainCamera.SetActive(false);
